@@ -31,7 +31,7 @@ public class Object
     {
         var copy = new GameObject(original.name + "(Clone)") { tag = original.tag };
         copy.transform.position = position;
-        foreach (var c in original.components.Skip(1)) copy.components.Add(c.CopyTo(copy));
+        foreach (var c in original.components.Where(c => c is not Transform)) copy.components.Add(c.CopyTo(copy));
         return copy;
     }
     public static T[] FindObjectsOfType<T>() => GameObject.scene.SelectMany(g => g.components).OfType<T>().ToArray();
