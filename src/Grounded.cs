@@ -18,7 +18,6 @@ public class Grounded : MonoBehaviour
 
     private void OnCollisionEnter2D(Collision2D collision)
     {
-        // Any platform exit clears isGrounded, even if another platform is still touched.
         if(collision.collider.tag == "Platform")
         {
             Blueman.GetComponent<MovementBoi>().isGrounded = true;
@@ -26,6 +25,7 @@ public class Grounded : MonoBehaviour
     }
     private void OnCollisionExit2D(Collision2D collision)
     {
+        // Any platform exit clears isGrounded, even if another platform is still touched.
         if (collision.collider.tag == "Platform")
         {
             Blueman.GetComponent<MovementBoi>().isGrounded = false;
